@@ -1,0 +1,14 @@
+using MvvmCross.Plugins.Messenger;
+
+namespace ValteVo.SOLMEMEX.ViewModels.Messages
+{
+    /// <summary>
+    /// Sent to tell subscribers the screen takeover state changed.
+    /// </summary>
+    public class ScreenTakeoverUpdateMessage : MvxMessage
+    {
+        public ScreenTakeoverUpdateMessage(object sender) : base(sender)
+        {
+        }
+    }
+}
