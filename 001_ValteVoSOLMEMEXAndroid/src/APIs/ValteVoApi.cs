@@ -14,7 +14,7 @@ namespace ValteVo.SOLMEMEX.Android.APIs
     /// </summary>
     public class ValteVoApi : IValteVoApi
     {
-        const string ValteVoAPIBaseUrl = "https://api.example";
+        static string ValteVoAPIBaseUrl => Environment.GetEnvironmentVariable("VALTEVO_API_URL") ?? "https://api.example";
         const string ValteVoAPIGetStoreDataRequestPath = "/screens";
         const string ValteVoAPIRemoveScreenTakeoverRequestPath = "/takeover/remove";
         const string ValteVoAPISetScreenTakeoverRequestPath = "/takeover";
@@ -54,7 +54,7 @@ namespace ValteVo.SOLMEMEX.Android.APIs
         {
             OkHttpClient client = new OkHttpClient();
 
-            SCRemoteApiTakeoverBody bodyObject = new SCRemoteApiTakeoverBody() { TeamId = teamId, ScreenId = screenId };
+            SCRemoteApiTakeoverRemoveBody bodyObject = new SCRemoteApiTakeoverRemoveBody() { TeamId = teamId, ScreenId = screenId };
             RequestBody requestBody = RequestBody.Create(MediaType.Parse(RequestContentType), JsonConvert.SerializeObject(bodyObject));
 
             Request request = new Request.Builder()

@@ -1,7 +1,5 @@
 using Android.App;
 using Android.Content;
-using Android.Graphics;
-using Android.Graphics.Drawables;
 using Android.Support.Design.Widget;
 using Android.Support.V4.Content;
 using Android.Text;
@@ -34,14 +32,14 @@ namespace ValteVo.SOLMEMEX.Android.Activities
 
         protected override int LayoutResourceId
         {
-            get { return Resource.Layout.activity_enter_store_code; }
+            get { return Resource.Layout.view_enter_store_code; }
         }
 
         protected override void SetupViews()
         {
             base.SetupViews();
 
-            View inputView = FindViewById<View>(Resource.Id.store_code_input_view);
+            View inputView = FindViewById<View>(Resource.Id.store_code);
             // The visible slots are separate views; tapping them moves focus to the hidden
             // EditText and asks for the keyboard.
             inputView.Click += (sender, e) =>
@@ -53,10 +51,10 @@ namespace ValteVo.SOLMEMEX.Android.Activities
             _storeCodeInput = FindViewById<EditText>(Resource.Id.store_code_input);
             _storeCodeInput.TextChanged += UserChangedStoreCode;
 
-            _codeChar01 = FindViewById<TextView>(Resource.Id.store_code_char_1);
-            _codeChar02 = FindViewById<TextView>(Resource.Id.store_code_char_2);
-            _codeChar03 = FindViewById<TextView>(Resource.Id.store_code_char_3);
-            _codeChar04 = FindViewById<TextView>(Resource.Id.store_code_char_4);
+            _codeChar01 = FindViewById<TextView>(Resource.Id.code_01);
+            _codeChar02 = FindViewById<TextView>(Resource.Id.code_02);
+            _codeChar03 = FindViewById<TextView>(Resource.Id.code_03);
+            _codeChar04 = FindViewById<TextView>(Resource.Id.code_04);
 
             // Binding runs after the slot views are found, because applying it sets StoreCode and
             // triggers OnStoreCodeChanged, which writes to them.

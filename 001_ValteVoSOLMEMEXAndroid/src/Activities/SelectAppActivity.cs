@@ -24,7 +24,7 @@ namespace ValteVo.SOLMEMEX.Android.Activities
        
         protected override int LayoutResourceId
         {
-            get { return Resource.Layout.activity_select_app; }
+            get { return Resource.Layout.view_select_app; }
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace ValteVo.SOLMEMEX.Android.Activities
         {
             base.SetupViews();
 
-            _recyclerView = FindViewById<RecyclerView>(Resource.Id.select_apps_recycler_view);
+            _recyclerView = FindViewById<RecyclerView>(Resource.Id.list);
 
             // The adapter is created only after base.SetupViews, and the layout manager is
             // attached after it; both must be in place before the grid can lay out items.

@@ -3,7 +3,6 @@ using Android.Content.PM;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Droid.Support.V7.AppCompat;
 using MvvmCross.Droid.Views;
-using MvvmCross.Platform.WeakSubscription;
 using ValteVo.SOLMEMEX.Android.Activities.Base;
 using ValteVo.SOLMEMEX.Shared.Models;
 using ValteVo.SOLMEMEX.ViewModels.ViewModels;
@@ -15,7 +14,7 @@ namespace ValteVo.SOLMEMEX.Android.Activities
     {
         protected override int LayoutResourceId
         {
-            get { return Resource.Layout.activity_select_duration; }
+            get { return Resource.Layout.view_select_duration; }
         }
 
         /// <summary>

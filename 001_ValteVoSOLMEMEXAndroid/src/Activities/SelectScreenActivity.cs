@@ -7,7 +7,6 @@ using Android.Views.Animations;
 using Android.Widget;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Droid.Support.V7.AppCompat;
-using MvvmCross.Platform.WeakSubscription;
 using ValteVo.SOLMEMEX.Android.Activities.Base;
 using ValteVo.SOLMEMEX.Shared.Models;
 using ValteVo.SOLMEMEX.ViewModels.ViewModels;
@@ -24,7 +23,7 @@ namespace ValteVo.SOLMEMEX.Android.Activities
 
         protected override int LayoutResourceId
         {
-            get { return Resource.Layout.activity_select_screen; }
+            get { return Resource.Layout.view_select_screen; }
         }
 
         protected override bool CanRemoveScreenTakeover
@@ -49,7 +48,7 @@ namespace ValteVo.SOLMEMEX.Android.Activities
         {
             base.SetupViews();
 
-            SupportActionBar.SetHomeAsUpIndicator(Resource.Drawable.icon_close);
+            SupportActionBar.SetHomeAsUpIndicator(Resource.Drawable.ic_logout);
             ToolbarRefreshIcon.Visibility = ViewStates.Visible;
 
             var bindingSet = this.CreateBindingSet<SelectScreenActivity, SelectScreenViewModel>();
@@ -68,7 +67,7 @@ namespace ValteVo.SOLMEMEX.Android.Activities
         /// </summary>
         protected override bool OnNavigateBack(BackNavigationType navigationType)
         {
-            if (navigationType == BackNavigationType.Actionbar)
+            if (navigationType == BackNavigationType.Up)
             {
                 ViewModel.LogoutCommand.Execute(null);
             }

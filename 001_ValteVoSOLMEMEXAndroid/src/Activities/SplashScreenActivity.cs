@@ -15,7 +15,7 @@ namespace ValteVo.SOLMEMEX.Android.Activities
     [Activity(MainLauncher = true, NoHistory = true, Theme = "@style/SOLMEMEX.Splash", ScreenOrientation = ScreenOrientation.Portrait)]
     public class SplashScreenActivity : MvxSplashScreenActivity
     {
-        public SplashScreenActivity() : base(Resource.Layout.activity_splash_screen) { }
+        public SplashScreenActivity() : base(Resource.Layout.view_splash_screen) { }
 
         protected override void OnCreate(global::Android.OS.Bundle bundle)
         {

@@ -40,7 +40,7 @@ namespace ValteVo.SOLMEMEX.Android.Adapters
         {
             MvxAndroidBindingContext context = new MvxAndroidBindingContext(parent.Context, BindingContext.LayoutInflaterHolder);
 
-            View itemView = context.BindingInflate(Resource.Layout.adapter_item_app, parent, false);
+            View itemView = context.BindingInflate(Resource.Layout.item_app, parent, false);
 
             AppViewHolder viewHolder = new AppViewHolder(itemView, context)
             {
@@ -68,18 +68,18 @@ namespace ValteVo.SOLMEMEX.Android.Adapters
 
             switch (appType)
             {
-                case SCAppType.WeatherUnderground:
-                    return Resource.Drawable.logo_weather_underground;
-                case SCAppType.YouTube:
-                    return Resource.Drawable.logo_youtube;
-                case SCAppType.ImageWall:
-                    return Resource.Drawable.logo_image_wall;
-                case SCAppType.Web:
-                    return Resource.Drawable.logo_tablet;
-                case SCAppType.Panda:
-                    return Resource.Drawable.logo_natasha_the_panda;
+                case SCAppType.RepsSingle:
+                    return Resource.Drawable.ic_app_reps_single;
+                case SCAppType.Reps:
+                    return Resource.Drawable.ic_app_reps;
+                case SCAppType.Regions:
+                    return Resource.Drawable.ic_app_regions;
+                case SCAppType.Stores:
+                    return Resource.Drawable.ic_app_stores;
+                case SCAppType.CustomerFeedback:
+                    return Resource.Drawable.ic_app_customer_feedback;
                 default:
-                    return Resource.Drawable.logo_default_app;
+                    return Resource.Drawable.ic_app_app;
             }
         }
     }

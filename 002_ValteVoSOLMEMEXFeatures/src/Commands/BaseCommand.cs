@@ -1,10 +1,11 @@
+using System.Windows.Input;
 using MvvmCross.Core.ViewModels;
 using ValteVo.SOLMEMEX.Shared.Commands.Attributes;
 using ValteVo.SOLMEMEX.Shared.Extentions;
 
 namespace ValteVo.SOLMEMEX.Features.Commands
 {
-	public abstract class BaseCommand : MvxCommandBase
+	public abstract class BaseCommand : MvxCommandBase, ICommand
 	{
 		#region Properties
 

@@ -33,13 +33,13 @@ namespace ValteVo.SOLMEMEX.Android.Activities.Base
             // container and toolbar are all optional in a layout.
             SetContentView(LayoutResourceId);
 
-            var changeNetworkSettingsButton = FindViewById<Button>(Resource.Id.network_settings_button);
+            var changeNetworkSettingsButton = FindViewById<Button>(Resource.Id.open_network_settings);
             if (changeNetworkSettingsButton != null)
             {
                 changeNetworkSettingsButton.Click += (sender, e) => { StartActivity(new Intent(global::Android.Provider.Settings.ActionSettings)); };
             }
 
-            _snackbarContainer = FindViewById<View>(Resource.Id.snackbar_container);
+            _snackbarContainer = FindViewById<View>(Resource.Id.container);
 
             SetupToolbar();
             SetupViews();
@@ -68,7 +68,7 @@ namespace ValteVo.SOLMEMEX.Android.Activities.Base
             switch (item.ItemId)
             {
                 case global::Android.Resource.Id.Home:
-                    NavigateBack(BackNavigationType.Action);
+                    NavigateBack(BackNavigationType.Up);
                     return true;
             }
             return base.OnOptionsItemSelected(item);
@@ -76,7 +76,7 @@ namespace ValteVo.SOLMEMEX.Android.Activities.Base
 
         public override void OnBackPressed()
         {
-            NavigateBack(BackNavigationType.Button);
+            NavigateBack(BackNavigationType.HwButton);
         }
 
         protected virtual void SetupViews() { }
@@ -91,7 +91,7 @@ namespace ValteVo.SOLMEMEX.Android.Activities.Base
                 TextView title = toolbar.FindViewById<TextView>(Resource.Id.toolbar_title);
                 title.Text = ViewModel.Title;
 
-                ToolbarRefreshIcon = toolbar.FindViewById<ImageView>(Resource.Id.toolbar_refresh_icon);
+                ToolbarRefreshIcon = toolbar.FindViewById<ImageView>(Resource.Id.toolbar_refresh);
 
                 SetSupportActionBar(toolbar);
                 // The title is drawn by the custom toolbar_title view, so the action bar's own
