@@ -180,6 +180,7 @@ namespace Android.App
                 return;
             if (wasTop)
             {
+                KeyboardShown = false;
                 activity.PerformStop();
                 if (Top != null && !InBackground)
                     Top.PerformStart();
