@@ -17,10 +17,12 @@ namespace ValteVo.SOLMEMEX.Device
     public class Device
     {
         readonly string _dataDir;
+        readonly int _busyBeforeTheApp;
 
         public Device(string dataDir)
         {
             _dataDir = dataDir;
+            _busyBeforeTheApp = BusyWorkers();
         }
 
         /// <summary>Starts a new process of the app and taps its launcher icon.</summary>
@@ -152,7 +154,21 @@ namespace ValteVo.SOLMEMEX.Device
         {
             var deadline = DateTime.UtcNow.AddSeconds(20);
             for (int quiet = 0; quiet < 10 && DateTime.UtcNow < deadline; Thread.Sleep(20))
-                quiet = AndroidSystem.IsIdle ? quiet + 1 : 0;
+                quiet = AndroidSystem.IsIdle && !BackgroundWork() ? quiet + 1 : 0;
+        }
+
+        /// <summary>Work queued on the thread pool, or more of its threads busy than before the app started.</summary>
+        bool BackgroundWork()
+        {
+            return ThreadPool.PendingWorkItemCount > 0 || BusyWorkers() > _busyBeforeTheApp;
+        }
+
+        static int BusyWorkers()
+        {
+            int maxWorkers, maxIo, freeWorkers, freeIo;
+            ThreadPool.GetMaxThreads(out maxWorkers, out maxIo);
+            ThreadPool.GetAvailableThreads(out freeWorkers, out freeIo);
+            return maxWorkers - freeWorkers;
         }
 
         /// <summary>Waits until the condition holds on the main thread, or the time is up.</summary>
