@@ -23,6 +23,7 @@ namespace ValteVo.SOLMEMEX.Device
         {
             _dataDir = dataDir;
             _busyBeforeTheApp = BusyWorkers();
+            AndroidSystem.NetworkConnected = true;
         }
 
         /// <summary>Starts a new process of the app and taps its launcher icon.</summary>
