@@ -50,7 +50,6 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
-        N = 24,
         O = 26
     }
 
@@ -319,7 +318,6 @@ namespace Android.Views
         public ViewGroup Parent { get; internal set; }
         public bool Selected { get; set; }
         public Animation Animation { get; private set; }
-        public object Tag { get; set; }
         public IBinder WindowToken { get { return null; } }
         public int[] Padding { get; private set; } = new int[4];
 
@@ -415,12 +413,7 @@ namespace Android.Views.Animations
     {
         public RotateAnimation(float fromDegrees, float toDegrees, Dimension pivotXType, float pivotXValue, Dimension pivotYType, float pivotYValue)
         {
-            FromDegrees = fromDegrees;
-            ToDegrees = toDegrees;
         }
-
-        public float FromDegrees { get; }
-        public float ToDegrees { get; }
     }
 }
 

@@ -161,10 +161,10 @@ namespace Acr.UserDialogs
 
             public IProgressDialog Progress(ProgressDialogConfig config)
             {
-                var progress = new ProgressDialog(new Dialog(_topActivity(), config.Title, null, true), config.Title);
+                var dialog = new Dialog(_topActivity(), config.Title, null, true);
                 if (config.AutoShow)
-                    progress.Show();
-                return progress;
+                    dialog.Show();
+                return new ProgressDialog(dialog);
             }
 
             public Task AlertAsync(string message, string title = null, string okText = null)
@@ -181,15 +181,9 @@ namespace Acr.UserDialogs
         {
             readonly Dialog _dialog;
 
-            public ProgressDialog(Dialog dialog, string title) { _dialog = dialog; Title = title; }
-
-            public string Title { get; }
-
-            public void Show() { _dialog.Show(); }
+            public ProgressDialog(Dialog dialog) { _dialog = dialog; }
 
             public void Hide() { _dialog.Dismiss(); }
-
-            public void Dispose() { Hide(); }
         }
     }
 }

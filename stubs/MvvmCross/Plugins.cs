@@ -102,10 +102,8 @@ namespace Acr.UserDialogs
         public MaskType MaskType { get; set; } = MaskType.Black;
     }
 
-    public interface IProgressDialog : IDisposable
+    public interface IProgressDialog
     {
-        string Title { get; }
-        void Show();
         void Hide();
     }
 

@@ -84,12 +84,10 @@ namespace MvvmCross.Core.ViewModels
         {
             ViewModelType = viewModelType;
             ParameterValues = parameterValues?.Data ?? new Dictionary<string, string>();
-            PresentationValues = presentationValues?.Data;
         }
 
         public Type ViewModelType { get; }
         public IDictionary<string, string> ParameterValues { get; }
-        public IDictionary<string, string> PresentationValues { get; }
     }
 
     public interface IMvxViewDispatcher
