@@ -166,16 +166,14 @@ namespace Android.App
         public View ContentView { get; protected set; }
         public List<Dialog> Dialogs { get; } = new List<Dialog>();
         public Android.Support.Design.Widget.Snackbar Snackbar { get; internal set; }
-        public bool Started { get; private set; }
-        public View Focused { get; internal set; }
         public Android.Content.Res.Resources Resources { get; } = new Android.Content.Res.Resources();
         public IWindowManager WindowManager { get; } = new WindowManager();
 
         internal void PerformCreate() { OnCreate(null); }
 
-        internal void PerformStart() { Started = true; OnStart(); }
+        internal void PerformStart() { OnStart(); }
 
-        internal void PerformStop() { Started = false; OnStop(); }
+        internal void PerformStop() { OnStop(); }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
 
@@ -352,12 +350,8 @@ namespace Android.Views
 
         public void SetPadding(int left, int top, int right, int bottom) { Padding = new[] { left, top, right, bottom }; }
 
-        public bool RequestFocus()
-        {
-            if (Context is Activity activity)
-                activity.Focused = this;
-            return true;
-        }
+        /// <summary>Focus decides only where typed text goes; the device's `type` names its field itself.</summary>
+        public bool RequestFocus() { return true; }
 
         public bool RequestFocusFromTouch() { return RequestFocus(); }
     }

@@ -64,10 +64,7 @@ namespace MvvmCross.Droid.Platform
 
         protected MvxAndroidSetup(Context applicationContext)
         {
-            ApplicationContext = applicationContext;
         }
-
-        protected Context ApplicationContext { get; }
 
         protected virtual IEnumerable<Assembly> AndroidViewAssemblies
         {

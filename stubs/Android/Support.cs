@@ -187,7 +187,6 @@ namespace Android.Support.Design.Widget
         public string Text { get; private set; }
         public int Duration { get; private set; }
         public string ActionText { get; private set; }
-        public int ActionTextColor { get; private set; }
         Action<View> _action;
 
         public bool IsShown { get { return _activity.Snackbar == this; } }
@@ -208,7 +207,6 @@ namespace Android.Support.Design.Widget
 
         public Snackbar SetActionTextColor(int color)
         {
-            ActionTextColor = color;
             return this;
         }
 

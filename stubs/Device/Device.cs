@@ -59,7 +59,6 @@ namespace ValteVo.SOLMEMEX.Device
                     var input = Shown(top).OfType<EditText>().FirstOrDefault(v => IdName(v) == words.ElementAtOrDefault(1));
                     if (input == null)
                         return "no text field " + words.ElementAtOrDefault(1);
-                    input.RequestFocus();
                     input.Text = words.ElementAtOrDefault(2) ?? string.Empty;
                     return null;
                 case "back":

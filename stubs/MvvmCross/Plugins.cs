@@ -13,15 +13,11 @@ namespace MvvmCross.Plugins.Messenger
     {
         protected MvxMessage(object sender)
         {
-            Sender = sender;
         }
-
-        public object Sender { get; }
     }
 
     public sealed class MvxSubscriptionToken
     {
-        public Guid Id { get; } = Guid.NewGuid();
     }
 
     public interface IMvxMessenger

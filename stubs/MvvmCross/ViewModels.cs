@@ -164,12 +164,8 @@ namespace MvvmCross.Core.ViewModels
 
     public abstract class MvxCommandBase
     {
-        public event EventHandler CanExecuteChanged;
-
-        public void RaiseCanExecuteChanged()
-        {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
-        }
+        /// <summary>Commands here never change whether they can run, so nothing raises it.</summary>
+        public event EventHandler CanExecuteChanged { add { } remove { } }
     }
 
     /// <summary>Runs ExecuteAsyncImpl, refusing a second run while one is going unless concurrency is allowed.</summary>
