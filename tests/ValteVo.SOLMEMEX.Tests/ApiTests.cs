@@ -14,6 +14,8 @@ namespace ValteVo.SOLMEMEX.Tests
 
         public ApiTests()
         {
+            // OkHttp goes through the device's network, which a device test may have left off.
+            global::Android.App.AndroidSystem.NetworkConnected = true;
             Service.Start();
         }
 
