@@ -85,7 +85,8 @@ namespace Android.App
         public static Activity Top { get { return Stack.LastOrDefault(); } }
         public static bool InBackground { get; private set; }
         public static bool KeyboardShown { get; set; }
-        public static List<string> OpenedIntents { get; } = new List<string>();
+        /// <summary>The action of another app's activity that the app opened over itself, until back closes it.</summary>
+        public static string OpenedElsewhere { get; private set; }
         public static string LastTransition { get; set; }
         public static Exception Crash { get; private set; }
         public static event Action ProcessStarting;
@@ -112,7 +113,7 @@ namespace Android.App
             DataDir = dataDir;
             Directory.CreateDirectory(dataDir);
             Stack.Clear();
-            OpenedIntents.Clear();
+            OpenedElsewhere = null;
             InBackground = false;
             KeyboardShown = false;
             LastTransition = null;
@@ -148,7 +149,10 @@ namespace Android.App
         internal static void StartActivity(Intent intent)
         {
             if (intent.ActivityType == null)
-                OpenedIntents.Add(intent.Action);
+            {
+                OpenedElsewhere = intent.Action;
+                Top?.PerformStop();
+            }
             else
                 MainLooper.Post(() => Create(intent));
         }
@@ -185,6 +189,14 @@ namespace Android.App
                 if (Top != null && !InBackground)
                     Top.PerformStart();
             }
+        }
+
+        /// <summary>Hardware back on another app's activity: it closes and the app's top activity starts again.</summary>
+        public static void CloseOpenedElsewhere()
+        {
+            OpenedElsewhere = null;
+            if (Top != null && !InBackground)
+                Top.PerformStart();
         }
 
         internal static void MoveTaskToBack()

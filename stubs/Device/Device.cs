@@ -49,7 +49,7 @@ namespace ValteVo.SOLMEMEX.Device
 
         static string Run(string[] words)
         {
-            var top = AndroidSystem.Top;
+            var top = AndroidSystem.OpenedElsewhere == null ? AndroidSystem.Top : null;
             string rest = string.Join(" ", words.Skip(1));
             switch (words[0])
             {
@@ -62,6 +62,8 @@ namespace ValteVo.SOLMEMEX.Device
                     input.Text = words.ElementAtOrDefault(2) ?? string.Empty;
                     return null;
                 case "back":
+                    if (AndroidSystem.OpenedElsewhere != null)
+                        AndroidSystem.CloseOpenedElsewhere();
                     top?.OnBackPressed();
                     return null;
                 case "up":
@@ -193,7 +195,9 @@ namespace ValteVo.SOLMEMEX.Device
         {
             var screen = new StringBuilder();
             var top = AndroidSystem.Top;
-            if (top == null || AndroidSystem.InBackground)
+            if (AndroidSystem.OpenedElsewhere != null)
+                screen.AppendLine("== " + AndroidSystem.OpenedElsewhere + " (opened by the app; back returns to it) ==");
+            else if (top == null || AndroidSystem.InBackground)
                 screen.AppendLine("== home screen (app " + (top == null ? "not running" : "in the background") + ") ==");
             else
             {
@@ -210,8 +214,6 @@ namespace ValteVo.SOLMEMEX.Device
             }
             if (AndroidSystem.LastTransition != null)
                 screen.AppendLine("transition: " + AndroidSystem.LastTransition);
-            foreach (var intent in AndroidSystem.OpenedIntents)
-                screen.AppendLine("opened: " + intent);
             if (AndroidSystem.Crash != null)
                 screen.AppendLine("crash: " + AndroidSystem.Crash);
             return screen.ToString();

@@ -93,11 +93,13 @@ namespace ValteVo.SOLMEMEX.Tests
             {
                 Assert.DoesNotContain("open_network_settings", phone.Screen);
 
-                var screen = phone.Do("network off", "tap open_network_settings");
+                Assert.Contains("\"You are offline\"", phone.Do("network off"));
+                Assert.Contains("== android.settings.SETTINGS", phone.Do("tap open_network_settings"));
 
-                Assert.Contains("\"You are offline\"", screen);
-                Assert.Contains("opened: android.settings.SETTINGS", screen);
-                Assert.DoesNotContain("open_network_settings", phone.Do("network on"));
+                var screen = phone.Do("network on", "back");
+
+                Assert.Contains("== EnterStoreCodeActivity ==", screen);
+                Assert.DoesNotContain("open_network_settings", screen);
             }
         }
     }
