@@ -519,6 +519,14 @@ namespace Android.Widget
                 TextChanged?.Invoke(this, new TextChangedEventArgs(_text, 0, before, _text.Length));
             }
         }
+
+        /// <summary>As append and the keyboard's keys do: one TextChanged at the end, nothing replaced.</summary>
+        public void Append(string text)
+        {
+            var start = _text.Length;
+            _text += text;
+            TextChanged?.Invoke(this, new TextChangedEventArgs(_text, start, 0, text.Length));
+        }
     }
 
     public class ImageView : View

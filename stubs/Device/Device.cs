@@ -56,10 +56,15 @@ namespace ValteVo.SOLMEMEX.Device
                 case "tap":
                     return Tap(top, rest);
                 case "type":
+                case "key":
                     var input = Shown(top).OfType<EditText>().FirstOrDefault(v => IdName(v) == words.ElementAtOrDefault(1));
                     if (input == null)
                         return "no text field " + words.ElementAtOrDefault(1);
-                    input.Text = words.ElementAtOrDefault(2) ?? string.Empty;
+                    if (words[0] == "type")
+                        input.Text = words.ElementAtOrDefault(2) ?? string.Empty;
+                    else
+                        foreach (var key in words.ElementAtOrDefault(2) ?? string.Empty)
+                            input.Append(key.ToString());
                     return null;
                 case "back":
                     if (AndroidSystem.OpenedElsewhere != null)

@@ -11,7 +11,7 @@ namespace ValteVo.SOLMEMEX.Device
             int data = Array.IndexOf(args, "--data");
             var device = new Device(Path.GetFullPath(data >= 0 && data + 1 < args.Length ? args[data + 1] : ".device-data"));
             Console.WriteLine(device.Launch());
-            Console.WriteLine("commands: tap NAME | tap LIST N | type ID TEXT | back | up | network on|off | launch | restart | quit");
+            Console.WriteLine("commands: tap NAME | tap LIST N | type ID TEXT | key ID TEXT | back | up | network on|off | launch | restart | quit");
             string line;
             while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
             {

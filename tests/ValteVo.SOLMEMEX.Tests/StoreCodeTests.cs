@@ -20,14 +20,16 @@ namespace ValteVo.SOLMEMEX.Tests
         }
 
         [Theory]
-        [InlineData("zz99")]
-        [InlineData("empt")]
-        public void CodeWithoutScreensShowsTheErrorAndClearsTheSlots(string code)
+        [InlineData("type store_code_input zz99")]
+        [InlineData("type store_code_input empt")]
+        [InlineData("key store_code_input empt")]
+        public void CodeWithoutScreensShowsTheErrorAndClearsTheSlots(string typing)
         {
             using (var phone = new Phone())
             {
-                var screen = phone.Do("type store_code_input " + code);
+                var screen = phone.Do(typing);
 
+                Assert.Contains("keyboard: hidden", screen);
                 Assert.Contains("error: \"Invalid store code, try again\"", screen);
                 Assert.Contains("code_01: \"\"", screen);
                 Assert.Contains("store_code_input: []", screen);

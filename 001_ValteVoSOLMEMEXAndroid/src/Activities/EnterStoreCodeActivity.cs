@@ -1,3 +1,4 @@
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Support.Design.Widget;
@@ -99,10 +100,10 @@ namespace ValteVo.SOLMEMEX.Android.Activities
         {
             // Changes that would leave more than four characters are not pushed to the view model,
             // so the four character slots never overflow.
-            if (e.AfterCount <= 4)
+            if (e.Text.Count() <= 4)
             {
                 // Reaching the fourth character completes the code, so the keyboard is hidden.
-                if (e.AfterCount == 4)
+                if (e.Text.Count() == 4)
                 {
                     HideSoftInput();
                 }
