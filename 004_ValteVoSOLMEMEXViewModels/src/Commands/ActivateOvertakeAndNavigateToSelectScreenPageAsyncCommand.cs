@@ -82,6 +82,9 @@ namespace ValteVo.SOLMEMEX.ViewModels.Commands
                     taskFailed = false;
                 }
             }
+            catch (Exception)
+            {
+            }
             finally
             {
                 // The progress dialog is hidden on every path, including when the API call throws.

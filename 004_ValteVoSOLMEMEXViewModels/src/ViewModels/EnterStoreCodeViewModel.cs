@@ -70,18 +70,19 @@ namespace ValteVo.SOLMEMEX.ViewModels.ViewModels
 
         private void OnStoreCodeChanged()
         {
+            // Any edit with at least one character clears a previous error; clearing the field to
+            // empty leaves it shown. It is cleared before the load starts, so the load's own error
+            // stays shown.
+            if (Error && StoreCode.Length > 0)
+            {
+                Error = false;
+            }
+
             if (StoreCode.Length == StoreCodeLength)
             {
                 // Runs off the calling thread so typing is not blocked; the load fires each time
                 // the length reaches exactly 4, for example after deleting and retyping a digit.
                 Task.Run(async () => await _loadStoreDataAsyncCommand.ExecuteAsync());
-            }
-
-            // Any edit with at least one character clears a previous error; clearing the field to
-            // empty leaves it shown.
-            if (Error && StoreCode.Length > 0)
-            {
-                Error = false;
             }
         }
     }
