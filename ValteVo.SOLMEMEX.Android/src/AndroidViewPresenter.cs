@@ -36,15 +36,15 @@ namespace ValteVo.SOLMEMEX.Android
 
             switch (activityTransition)
             {
-                case AndroidViewPresenter.ActivityTransition.Fade:
+                case ActivityTransition.Fade:
                     enterAnimation = global::Android.Resource.Animation.FadeIn;
                     exitAnimation = global::Android.Resource.Animation.FadeOut;
                     break;
-                case AndroidViewPresenter.ActivityTransition.SlideFromRight:
+                case ActivityTransition.SlideFromRight:
                     enterAnimation = Resource.Animation.slide_in_from_right;
                     exitAnimation = Resource.Animation.slide_out_to_left;
                     break;
-                case AndroidViewPresenter.ActivityTransition.SlideFromLeft:
+                case ActivityTransition.SlideFromLeft:
                     enterAnimation = Resource.Animation.slide_in_from_left;
                     exitAnimation = Resource.Animation.slide_out_to_right;
                     break;
@@ -59,85 +59,85 @@ namespace ValteVo.SOLMEMEX.Android
         /// Forward steps slide in from the right, backward steps from the left; every other pair,
         /// including Unknown, fades.
         /// </summary>
-        AndroidViewPresenter.ActivityTransition GetActivityTransition(AndroidViewPresenter.AppActivity from, AndroidViewPresenter.AppActivity to)
+        ActivityTransition GetActivityTransition(AppActivity from, AppActivity to)
         {
             if (IsInAppForwardNavigation(from, to))
-                return AndroidViewPresenter.ActivityTransition.SlideFromRight;
+                return ActivityTransition.SlideFromRight;
 
             if (IsInAppBackwardNavigation(from, to))
-                return AndroidViewPresenter.ActivityTransition.SlideFromLeft;
+                return ActivityTransition.SlideFromLeft;
 
-            return AndroidViewPresenter.ActivityTransition.Fade;
+            return ActivityTransition.Fade;
         }
 
         /// <summary>
         /// Forward means SelectScreen to SelectApp or SelectApp to SelectDuration; skipping a step
         /// is not treated as forward.
         /// </summary>
-        bool IsInAppForwardNavigation(AndroidViewPresenter.AppActivity from, AndroidViewPresenter.AppActivity to)
+        bool IsInAppForwardNavigation(AppActivity from, AppActivity to)
         {
-            return (from == AndroidViewPresenter.AppActivity.SelectScreen && to == AndroidViewPresenter.AppActivity.SelectApp)
-                || (from == AndroidViewPresenter.AppActivity.SelectApp && to == AndroidViewPresenter.AppActivity.SelectDuration);
+            return (from == AppActivity.SelectScreen && to == AppActivity.SelectApp)
+                || (from == AppActivity.SelectApp && to == AppActivity.SelectDuration);
         }
 
         /// <summary>
         /// SelectDuration to SelectScreen counts as backward too, so a jump back two steps still
         /// slides from the left.
         /// </summary>
-        bool IsInAppBackwardNavigation(AndroidViewPresenter.AppActivity from, AndroidViewPresenter.AppActivity to)
+        bool IsInAppBackwardNavigation(AppActivity from, AppActivity to)
         {
-            return (from == AndroidViewPresenter.AppActivity.SelectApp && to == AndroidViewPresenter.AppActivity.SelectScreen)
-                || (from == AndroidViewPresenter.AppActivity.SelectDuration && to == AndroidViewPresenter.AppActivity.SelectApp)
-                || (from == AndroidViewPresenter.AppActivity.SelectDuration && to == AndroidViewPresenter.AppActivity.SelectScreen);
+            return (from == AppActivity.SelectApp && to == AppActivity.SelectScreen)
+                || (from == AppActivity.SelectDuration && to == AppActivity.SelectApp)
+                || (from == AppActivity.SelectDuration && to == AppActivity.SelectScreen);
         }
 
-        AndroidViewPresenter.AppActivity GetCurrentActivityType()
+        AppActivity GetCurrentActivityType()
         {
             if (CurrentActivity is SplashScreenActivity)
             {
-                return AndroidViewPresenter.AppActivity.SplashScreen;
+                return AppActivity.SplashScreen;
             }
 
             if (CurrentActivity is EnterStoreCodeActivity)
             {
-                return AndroidViewPresenter.AppActivity.EnterStoreCode;
+                return AppActivity.EnterStoreCode;
             }
 
             if (CurrentActivity is SelectScreenActivity)
             {
-                return AndroidViewPresenter.AppActivity.SelectScreen;
+                return AppActivity.SelectScreen;
             }
 
             if (CurrentActivity is SelectAppActivity)
             {
-                return AndroidViewPresenter.AppActivity.SelectApp;
+                return AppActivity.SelectApp;
             }
 
             if (CurrentActivity is SelectDurationActivity)
             {
-                return AndroidViewPresenter.AppActivity.SelectDuration;
+                return AppActivity.SelectDuration;
             }
 
-            return AndroidViewPresenter.AppActivity.Unknown;
+            return AppActivity.Unknown;
         }
 
         /// <summary>
         /// Checks use EndsWith with ordinal comparison; a new activity whose name ends with one of
         /// these suffixes will be classed as that screen.
         /// </summary>
-        AndroidViewPresenter.AppActivity GetTargetActivityType(string className)
+        AppActivity GetTargetActivityType(string className)
         {
-            if (className.EndsWith("SplashScreenActivity", StringComparison.Ordinal)) return AndroidViewPresenter.AppActivity.SplashScreen;
+            if (className.EndsWith("SplashScreenActivity", StringComparison.Ordinal)) return AppActivity.SplashScreen;
 
-            if (className.EndsWith("EnterStoreCodeActivity", StringComparison.Ordinal)) return AndroidViewPresenter.AppActivity.EnterStoreCode;
+            if (className.EndsWith("EnterStoreCodeActivity", StringComparison.Ordinal)) return AppActivity.EnterStoreCode;
 
-            if (className.EndsWith("SelectScreenActivity", StringComparison.Ordinal)) return AndroidViewPresenter.AppActivity.SelectScreen;
+            if (className.EndsWith("SelectScreenActivity", StringComparison.Ordinal)) return AppActivity.SelectScreen;
 
-            if (className.EndsWith("SelectAppActivity", StringComparison.Ordinal)) return AndroidViewPresenter.AppActivity.SelectApp;
+            if (className.EndsWith("SelectAppActivity", StringComparison.Ordinal)) return AppActivity.SelectApp;
 
-            if (className.EndsWith("SelectDurationActivity", StringComparison.Ordinal)) return AndroidViewPresenter.AppActivity.SelectDuration;
+            if (className.EndsWith("SelectDurationActivity", StringComparison.Ordinal)) return AppActivity.SelectDuration;
 
-            return AndroidViewPresenter.AppActivity.Unknown;
+            return AppActivity.Unknown;
         }
 
         enum ActivityTransition
