@@ -60,13 +60,12 @@ namespace ValteVo.SOLMEMEX.ViewModels.Commands
                 // by 60000 below.
                 if (await _valteVoApiServices.SetScreenTakeover(teamId, screen.Id, app.Url, parameter.Duration))
                 {
-                    string text = string.Empty;
                     // Expiry is stored in UTC; for example, a Duration of 300000 gives now plus
                     // five minutes.
-                    var acriveTo = DateTime.UtcNow.AddMilliseconds(parameter.Duration);
-                        // Integer division truncates the minutes shown: 300000 shows 5, while
-                        // 90000 shows 1.
-                        text = $"<b>{screen.Code}</b> is playing <b>{app.Name}</b> for {parameter.Duration / 60000} minutes";
+                    var activeTo = DateTime.UtcNow.AddMilliseconds(parameter.Duration);
+                    // Integer division truncates the minutes shown: 300000 shows 5, while
+                    // 90000 shows 1.
+                    string text = $"<b>{screen.Code}</b> is playing <b>{app.Name}</b> for {parameter.Duration / 60000} minutes";
 
                     // The takeover is saved before the message is published, so subscribers that
                     // read the settings already see it.
@@ -75,7 +74,7 @@ namespace ValteVo.SOLMEMEX.ViewModels.Commands
                       {
                           TeamId = teamId,
                           ScreenId = screen.Id,
-                          ActiveTo = acriveTo,
+                          ActiveTo = activeTo,
                           Text = text
                       };
                     _messenger.Publish(new ScreenTakeoverUpdateMessage(_viewModel));
