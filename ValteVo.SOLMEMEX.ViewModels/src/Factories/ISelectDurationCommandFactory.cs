@@ -15,6 +15,6 @@ namespace ValteVo.SOLMEMEX.ViewModels.Factories
         /// <summary>
         /// The async command returns to app selection only after a successful send.
         /// </summary>
-        IAsyncCommand GetActivateOvertakeAndNavigateToSelectScreenPageAsyncCommand(SelectDurationViewModel viewModel);
+        IAsyncCommand GetActivateTakeoverAndNavigateToSelectAppPageAsyncCommand(SelectDurationViewModel viewModel);
     }
 }

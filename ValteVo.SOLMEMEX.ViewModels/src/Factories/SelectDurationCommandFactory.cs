@@ -30,9 +30,9 @@ namespace ValteVo.SOLMEMEX.ViewModels.Factories
         /// Activation uses dialogs for feedback, the API to start the takeover, settings and the
         /// messenger to notify other pages.
         /// </summary>
-        public IAsyncCommand GetActivateOvertakeAndNavigateToSelectScreenPageAsyncCommand(SelectDurationViewModel viewModel)
+        public IAsyncCommand GetActivateTakeoverAndNavigateToSelectAppPageAsyncCommand(SelectDurationViewModel viewModel)
         {
-            return new ActivateOvertakeAndNavigateToSelectScreenPageAsyncCommand(viewModel, _userDialogs, _valteVoApiServices, _messenger, _userSettings);
+            return new ActivateTakeoverAndNavigateToSelectAppPageAsyncCommand(viewModel, _userDialogs, _valteVoApiServices, _messenger, _userSettings);
         }
 
         public ICommand GetNavigateBackToSelectAppPageCommand(SelectDurationViewModel viewModel)

@@ -12,7 +12,7 @@ namespace ValteVo.SOLMEMEX.ViewModels.ViewModels
 {
     /// <summary>
     /// Offers the fixed takeover durations; picking one activates the takeover and returns to
-    /// screen selection.
+    /// app selection.
     /// </summary>
     public class SelectDurationViewModel : BaseViewModel
     {
@@ -20,7 +20,7 @@ namespace ValteVo.SOLMEMEX.ViewModels.ViewModels
 
         public SelectDurationViewModel(IBaseViewModelCommandFactory baseCommandFactory, IConnectivity connectivity, IMvxMessenger messenger, ISelectDurationCommandFactory selectDurationCommandFactory) : base(baseCommandFactory, connectivity, messenger)
         {
-            ActivateOvertakeAndNavigateToSelectScreenPageAsyncCommand = selectDurationCommandFactory.GetActivateOvertakeAndNavigateToSelectScreenPageAsyncCommand(this);
+            ActivateTakeoverAndNavigateToSelectAppPageAsyncCommand = selectDurationCommandFactory.GetActivateTakeoverAndNavigateToSelectAppPageAsyncCommand(this);
             NavigateBackToSelectAppPageCommand = selectDurationCommandFactory.GetNavigateBackToSelectAppPageCommand(this);
         }
 
@@ -37,7 +37,7 @@ namespace ValteVo.SOLMEMEX.ViewModels.ViewModels
             }
         }
 
-        public IAsyncCommand ActivateOvertakeAndNavigateToSelectScreenPageAsyncCommand { get; }
+        public IAsyncCommand ActivateTakeoverAndNavigateToSelectAppPageAsyncCommand { get; }
         public ICommand NavigateBackToSelectAppPageCommand { get; }
 
         public SelectDurationViewModelNavigationItem NavigationItem { get; private set; }

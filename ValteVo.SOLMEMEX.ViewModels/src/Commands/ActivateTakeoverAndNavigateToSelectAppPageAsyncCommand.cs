@@ -15,7 +15,7 @@ namespace ValteVo.SOLMEMEX.ViewModels.Commands
     /// Sends the chosen app to the selected screen for the chosen duration, saves it as the last
     /// takeover, and returns to app selection on success.
     /// </summary>
-    public class ActivateOvertakeAndNavigateToSelectScreenPageAsyncCommand : BaseAsyncCommand<SCDuration>
+    public class ActivateTakeoverAndNavigateToSelectAppPageAsyncCommand : BaseAsyncCommand<SCDuration>
     {
         readonly SelectDurationViewModel _viewModel;
         readonly IUserDialogs _userDialogs;
@@ -23,7 +23,7 @@ namespace ValteVo.SOLMEMEX.ViewModels.Commands
         readonly IMvxMessenger _messenger;
         readonly IUserSettings _userSettings;
 
-        public ActivateOvertakeAndNavigateToSelectScreenPageAsyncCommand(SelectDurationViewModel viewModel, IUserDialogs userDialogs, IValteVoApiServices valteVoApiServices, IMvxMessenger messenger, IUserSettings userSettings) : base(false)
+        public ActivateTakeoverAndNavigateToSelectAppPageAsyncCommand(SelectDurationViewModel viewModel, IUserDialogs userDialogs, IValteVoApiServices valteVoApiServices, IMvxMessenger messenger, IUserSettings userSettings) : base(false)
         {
             _viewModel = viewModel;
             _userDialogs = userDialogs;
