@@ -25,7 +25,7 @@ namespace ValteVo.SOLMEMEX.Tests
             var store = await _services.GetStoreData("AB12");
 
             Assert.Equal("AB12", store.StoreCode);
-            Assert.Equal(new[] { "Entrance", "Checkout", "Back room" }, store.Team.Screens.Select(s => s.Code));
+            Assert.Equal(new[] { "Entrance", "Checkout", "Back room" }, store.Team.Screens.Select(s => s.Name));
             Assert.Equal(TeamId, store.Team.Screens[0].TeamId);
             Assert.Equal(7, store.Team.Apps.Count);
         }

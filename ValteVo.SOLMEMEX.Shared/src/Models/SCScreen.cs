@@ -11,11 +11,8 @@ namespace ValteVo.SOLMEMEX.Shared.Models
         [JsonProperty(PropertyName = "id")]
         public string Id { get; set; }
 
-        /// <summary>
-        /// Bound to the JSON "name" field, although the property is called Code.
-        /// </summary>
         [JsonProperty(PropertyName = "name")]
-        public string Code { get; set; }
+        public string Name { get; set; }
 
         [JsonProperty(PropertyName = "now_playing")]
         public string NowPlaying { get; set; }

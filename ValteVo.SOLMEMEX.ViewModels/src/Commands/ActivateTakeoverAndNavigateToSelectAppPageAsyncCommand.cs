@@ -65,7 +65,7 @@ namespace ValteVo.SOLMEMEX.ViewModels.Commands
                     var activeTo = DateTime.UtcNow.AddMilliseconds(parameter.Duration);
                     // Integer division truncates the minutes shown: 300000 shows 5, while
                     // 90000 shows 1.
-                    string text = $"<b>{screen.Code}</b> is playing <b>{app.Name}</b> for {parameter.Duration / 60000} minutes";
+                    string text = $"<b>{screen.Name}</b> is playing <b>{app.Name}</b> for {parameter.Duration / 60000} minutes";
 
                     // The takeover is saved before the message is published, so subscribers that
                     // read the settings already see it.
