@@ -100,10 +100,10 @@ namespace ValteVo.SOLMEMEX.Android.Activities
         {
             // Changes that would leave more than four characters are not pushed to the view model,
             // so the four character slots never overflow.
-            if (e.Text.Count() <= 4)
+            if (e.Text.Count() <= EnterStoreCodeViewModel.StoreCodeLength)
             {
                 // Reaching the fourth character completes the code, so the keyboard is hidden.
-                if (e.Text.Count() == 4)
+                if (e.Text.Count() == EnterStoreCodeViewModel.StoreCodeLength)
                 {
                     HideSoftInput();
                 }
