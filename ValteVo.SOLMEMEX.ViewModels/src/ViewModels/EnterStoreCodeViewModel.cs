@@ -25,7 +25,7 @@ namespace ValteVo.SOLMEMEX.ViewModels.ViewModels
         /// <summary>
         /// Backing field for Loading; set through the property so bindings are notified.
         /// </summary>
-        public bool _loading;
+        private bool _loading;
 
         public EnterStoreCodeViewModel(IBaseViewModelCommandFactory baseCommandFactory, IEnterStoreCodeCommandFactory enterStoreCodeCommandFactory, IConnectivity connectivity, IMvxMessenger messenger) : base(baseCommandFactory, connectivity, messenger)
         {
