@@ -50,6 +50,7 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
+        N = 24,
         O = 26
     }
 

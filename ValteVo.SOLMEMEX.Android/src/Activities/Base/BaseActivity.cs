@@ -167,7 +167,7 @@ namespace ValteVo.SOLMEMEX.Android.Activities.Base
         {
             // The flags overload of Html.FromHtml exists only from API 24; older devices use the
             // single-argument form.
-            if ((int) Build.VERSION.SdkInt >= 24)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
             {
                 return global::Android.Text.Html.FromHtml(source, global::Android.Text.FromHtmlOptions.ModeLegacy);
             }
