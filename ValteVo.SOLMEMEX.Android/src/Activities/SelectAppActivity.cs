@@ -28,8 +28,8 @@ namespace ValteVo.SOLMEMEX.Android.Activities
         }
 
         /// <summary>
-        /// Only this screen offers to stop the active screen takeover; other screens keep the base
-        /// default of false.
+        /// As on the screen list and durations, this screen offers to stop the active screen
+        /// takeover; the store code screen keeps the base default of false.
         /// </summary>
         protected override bool CanRemoveScreenTakeover
         {
